@@ -5,7 +5,6 @@
  */
 using System.Drawing;
 using System.Windows.Forms;
-using OpenNETCF.ComponentModel;
 using System.ComponentModel;
 using DalvoRio.WaagenService;
 

@@ -2,7 +2,6 @@ using System;
 
 using DalvoRio.RuestService;
 
-using OpenNETCF.ComponentModel;
 
 namespace DalvoRio.Data
 {

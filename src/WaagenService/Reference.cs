@@ -870,6 +870,41 @@ namespace DalvoRio.WaagenService {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/DalvorioService.Host.Waagen.Services")]
+    public enum ErrorCodes {
+        
+        /// <remarks/>
+        OK,
+        
+        /// <remarks/>
+        WAAGE_INUSE,
+    }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/DalvorioService.Host.Waagen.Services")]
+    public enum TastenCodes {
+        
+        /// <remarks/>
+        KEINE,
+    }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/DalvorioService.Host.Waagen.Services")]
+    public enum Einheiten {
+        
+        /// <remarks/>
+        KG,
+    }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/DalvorioService.Host.Waagen.Services")]
+    public enum Taracode {
+        
+        /// <remarks/>
+        KEINE,
+    }
 }
 
 #pragma warning restore 1591

@@ -11,7 +11,6 @@ namespace DalvoRio.WizardSteps
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using DalvoRio.Wf;
     using DalvoRio.RuestService;
     using Symbol.Barcode;
     using Symbol;

@@ -11,7 +11,6 @@ namespace DalvoRio.WizardSteps
     using System;
     using System.Windows.Forms;
     using DalvoRio.RuestService;
-    using DalvoRio.Wf;
     using DalvoRio.Basic;
 
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using OpenNETCF.ComponentModel;
+using System.ComponentModel;
 using DalvoRio.Basic;
 using DalvoRio.Data;
 using DalvoRio.Repo;

@@ -1,0 +1,13 @@
+using System;
+
+namespace DalvoRio
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            WizardMmgt.Instance.Start();
+        }
+    }
+}
