@@ -355,6 +355,7 @@ namespace DalvoRio.Tests
             p.Scan("A-1002||2");
             p.WaitForStep<WsPositionPick>();
             Assert.Equal("4730", p.TextOf("lblArtikelNr"));
+            Assert.Equal("1002 - Hotel Sonne", p.TextOf("lblAuftrag"));
         }
 
         [Fact]

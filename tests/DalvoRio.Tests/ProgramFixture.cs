@@ -75,9 +75,17 @@ namespace DalvoRio.Tests
             Environment.SetEnvironmentVariable("DALVORIO_SCANNER", Path.GetTempFileName());
         }
 
+        /// <summary>
+        /// Appends a label line; the file stays shared for reading and writing, as the reader has
+        /// it open at the same time in this process.
+        /// </summary>
         public void Scan(string label)
         {
-            File.AppendAllText(Environment.GetEnvironmentVariable("DALVORIO_SCANNER"), label + "\n");
+            using (FileStream file = new FileStream(Environment.GetEnvironmentVariable("DALVORIO_SCANNER"), FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+            {
+                byte[] line = Encoding.UTF8.GetBytes(label + "\n");
+                file.Write(line, 0, line.Length);
+            }
         }
 
         /// <summary>
