@@ -352,10 +352,10 @@ namespace DalvoRio.Tests
             ProgramFixture.WaitFor(() => p.TextOf("lblLastMsg") == "Auftrag 1001 Gasthaus Adler: Meier");
             p.Scan("4711");
             ProgramFixture.WaitFor(() => p.TextOf("lblLastMsg") == "Barcode unbekannt");
-            p.Scan("A-1002||2");
+            p.Scan("A-1101||1");
             p.WaitForStep<WsPositionPick>();
-            Assert.Equal("4730", p.TextOf("lblArtikelNr"));
-            Assert.Equal("1002 - Hotel Sonne", p.TextOf("lblAuftrag"));
+            Assert.Equal("4711", p.TextOf("lblArtikelNr"));
+            Assert.Equal("1101 - Café Linde", p.TextOf("lblAuftrag"));
         }
 
         [Fact]

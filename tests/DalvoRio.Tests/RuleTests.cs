@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using System.Xml.Linq;
 using DalvoRio.Basic;
 using DalvoRio.Data;
 using DalvoRio.Repo;
@@ -154,11 +155,14 @@ namespace DalvoRio.Tests
         [Fact]
         public void RuesterNrAndWaageOid_WrittenBackToTheConfigFile()
         {
-            Settings.Instance.RuesterNr = "7";
-            Settings.Instance.WaageOid = "W-9";
-            Configuration file = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            Assert.Equal("7", file.AppSettings.Settings["RuesterNr"].Value);
-            Assert.Equal("W-9", file.AppSettings.Settings["WaageOid"].Value);
+            string nr = new Random().Next(100, 1000).ToString();
+            string waageOid = Guid.NewGuid().ToString();
+            Settings.Instance.RuesterNr = nr;
+            Settings.Instance.WaageOid = waageOid;
+            XElement appSettings = XElement.Load(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath).Element("appSettings");
+            Func<string, string> value = key => (string)appSettings.Elements("add").Single(e => (string)e.Attribute("key") == key).Attribute("value");
+            Assert.Equal(nr, value("RuesterNr"));
+            Assert.Equal(waageOid, value("WaageOid"));
         }
     }
 
