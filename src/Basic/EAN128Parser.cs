@@ -10,7 +10,7 @@ namespace DalvoRio.Basic
     /// </summary>
     public class EAN128Parser
     {
-        public const char GroupSeparator = (char)29;
+        private const char GroupSeparator = (char)29;
 
         /// <summary>
         /// Example: "0104012345678901" + "3103001250" + "10AB12" gives 01 = "04012345678901",

@@ -10,7 +10,7 @@ namespace DalvoRio.Basic
     public class Settings
     {
         private static Settings instance;
-        private Configuration config;
+        private readonly Configuration config;
 
         public static Settings Instance
         {
