@@ -8,10 +8,8 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DalvoRio;
 using DalvoRio.Basic;
 using DalvoRio.WizardSteps;
-using Xunit;
 
 namespace DalvoRio.Tests
 {
