@@ -104,9 +104,9 @@ namespace DalvoRio.WizardSteps
             showTypen();
             lsTypen.Focus();
 
-            // If no type has DEFAULT_NR, IndexOf gives -1 and nothing is selected.
+            // If no type has DEFAULT_NR, FirstOrDefault gives null and nothing is selected.
             if (lsTypen.Items.Count > 0)
-                lsTypen.SelectedIndex = lsTypen.Items.IndexOf(KommissionstypRepo.Instance.TypList.FirstOrDefault(t => t.PositionsNr == DEFAULT_NR));
+                lsTypen.SelectedItem = KommissionstypRepo.Instance.TypList.FirstOrDefault(t => t.PositionsNr == DEFAULT_NR);
         }
 
         private void showTypen()

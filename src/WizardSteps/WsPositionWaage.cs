@@ -73,9 +73,9 @@ namespace DalvoRio.WizardSteps
             lsWaagen.Focus();
 
             // Preselects the scale last used (stored in ActionEnter); if it is not in the list,
-            // IndexOf gives -1 and nothing is selected.
+            // FirstOrDefault gives null and nothing is selected.
             if (lsWaagen.Items.Count > 0)
-                lsWaagen.SelectedIndex = lsWaagen.Items.IndexOf(WaageRepo.Instance.WaageList.FirstOrDefault(t => t.Oid == Settings.Instance.WaageOid));
+                lsWaagen.SelectedItem = WaageRepo.Instance.WaageList.FirstOrDefault(t => t.Oid == Settings.Instance.WaageOid);
         }
         #endregion
 

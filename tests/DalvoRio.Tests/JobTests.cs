@@ -28,13 +28,18 @@ namespace DalvoRio.Tests
     /// stand-in, followed by the rules each job rests on.
     /// </summary>
     [TestCaseOrderer("DalvoRio.Tests.ByName", "DalvoRio.Tests")]
-    public class JobTests : IClassFixture<ProgramFixture>
+    public class JobTests : IClassFixture<ProgramFixture>, IDisposable
     {
         private readonly ProgramFixture p;
 
         public JobTests(ProgramFixture fixture)
         {
             p = fixture;
+        }
+
+        public void Dispose()
+        {
+            ProgramFixture.CheckProgram();
         }
 
         [Fact]
@@ -111,6 +116,27 @@ namespace DalvoRio.Tests
             p.Key(Keys.Enter);
             p.WaitForStep<WsLieferdatum>();
             Assert.Equal("KT-120", WizardState.KommTyp.Oid);
+        }
+
+        [Fact]
+        public void J04_PickingType_ServiceFailingOnFirstLoadShowsPlaceholder()
+        {
+            p.Login(1);
+            p.Ui(() => Repo.KommissionstypRepo.Instance.Clear());
+            p.Ui(() => WizardMmgt.Instance.RuestService.Url = "http://localhost:1/RuestService");
+            try
+            {
+                p.StartProcess("Kommissionieren");
+                p.WaitForStep<WsKommissionstyp>();
+                Assert.Equal(new[] { "Keine Typen vorhanden" }, p.Rows("lsTypen"));
+                Assert.Null(p.Current("lsTypen"));
+                p.Key(Keys.Escape);
+                p.WaitForStep<WsMenu>();
+            }
+            finally
+            {
+                p.Ui(() => WizardMmgt.Instance.RuestService.Url = p.RuestUrl);
+            }
         }
 
         [Fact]
@@ -296,6 +322,8 @@ namespace DalvoRio.Tests
         [Fact]
         public void J12_Scale_TakenOrNetOutOfRangeIsRefused()
         {
+            // No last scale stored, as on a fresh install: nothing is preselected.
+            Basic.Settings.Instance.WaageOid = string.Empty;
             ReturnSKeyErrorCode other = p.Waagen().UseWaageMitarbeiter("R-2", "MANDANT-1", "W-1");
             try
             {
@@ -303,6 +331,7 @@ namespace DalvoRio.Tests
                 p.Key(Keys.F1);
                 p.WaitForStep<WsPositionWaage>();
                 Assert.Equal(new[] { "1 - Waage Halle 1", "2 - Waage Halle 2" }, p.Rows("lsWaagen"));
+                Assert.Null(p.Current("lsWaagen"));
                 p.Choose("lsWaagen", "1");
                 p.Key(Keys.Enter);
                 ProgramFixture.WaitFor(() => p.TextOf("lblWaageSelected") == "Waage besetzt");
@@ -330,6 +359,7 @@ namespace DalvoRio.Tests
             p.OpenPosition("S1", "Hotel Sonne", "1");
             p.Key(Keys.F1);
             p.WaitForStep<WsPositionWaage>();
+            Assert.Equal("2 - Waage Halle 2", p.Current("lsWaagen"));
             p.Choose("lsWaagen", "2");
             p.Key(Keys.Enter);
             ProgramFixture.WaitFor(() => p.TextOf("lblWaageSelected") == "Waage Halle 2");

@@ -17,12 +17,15 @@ namespace DalvoRio.Tests
     /// Starts the service stand-in on free loopback ports and the program itself on an STA thread,
     /// with the scanner stand-in reading the file named by DALVORIO_SCANNER, and drives the program
     /// the way a user does: keys sent to the focused control, text typed into controls, labels
-    /// written for the scanner and weights put on the stand-in's scales.
+    /// written for the scanner and weights put on the stand-in's scales. An exception that leaves
+    /// the program's handling of a key, a label or a weight ends the real program; here it is
+    /// recorded, and the next wait or the end of the test fails with it.
     /// </summary>
     public sealed class ProgramFixture : IDisposable
     {
         private const int WM_KEYDOWN = 0x100;
         private static readonly TimeSpan timeout = TimeSpan.FromSeconds(15);
+        private static string failure;
 
         private readonly Process service;
         private readonly StringBuilder serviceLog = new StringBuilder();
@@ -50,9 +53,17 @@ namespace DalvoRio.Tests
             WaitFor(() => ServiceLog.Contains("WaagenService:"));
 
             NewScanner();
+            // The scanner stand-in reports there what the program's handler of a label threw.
+            Console.SetError(new ErrorOutput());
             Settings.Instance.DalvorioServiceRuestUrl = RuestUrl;
             Settings.Instance.DalvorioServiceWaagenUrl = WaagenUrl;
-            ui = new Thread(() => WizardMmgt.Instance.Start());
+            ui = new Thread(() =>
+            {
+                // A BackgroundWorker, such as the scale's, completes through this context.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new Recording());
+                WizardMmgt.Instance.Start();
+            });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
@@ -154,7 +165,14 @@ namespace DalvoRio.Tests
             {
                 Control target = name != null ? Form.Controls.Find(name, true).Single() : (Form.ActiveControl ?? Form);
                 object[] message = { Message.Create(target.Handle, WM_KEYDOWN, (IntPtr)key, IntPtr.Zero) };
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, message);
+                try
+                {
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, message);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    fail(ex.InnerException);
+                }
             }));
         }
 
@@ -300,17 +318,36 @@ namespace DalvoRio.Tests
             get { return ui.IsAlive; }
         }
 
+        /// <summary>
+        /// Fails with the exception the program threw since the last check, if any.
+        /// </summary>
+        public static void CheckProgram()
+        {
+            string thrown = Interlocked.Exchange(ref failure, null);
+            if (thrown != null)
+            {
+                throw new Exception("The program threw: " + thrown);
+            }
+        }
+
+        private static void fail(object thrown)
+        {
+            Interlocked.CompareExchange(ref failure, thrown.ToString(), null);
+        }
+
         public static void WaitFor(Func<bool> condition, string what = null)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
+                CheckProgram();
                 if (watch.Elapsed > timeout)
                 {
                     throw new TimeoutException("Not reached: " + (what ?? "condition"));
                 }
                 Thread.Sleep(50);
             }
+            CheckProgram();
         }
 
         public void Dispose()
@@ -323,6 +360,55 @@ namespace DalvoRio.Tests
             if (!service.HasExited)
             {
                 service.Kill();
+            }
+        }
+
+        /// <summary>
+        /// Posts to the UI thread as Windows Forms does, recording what the posted work throws.
+        /// </summary>
+        private sealed class Recording : SynchronizationContext
+        {
+            private readonly WindowsFormsSynchronizationContext ui = new WindowsFormsSynchronizationContext();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                ui.Post(s =>
+                {
+                    try
+                    {
+                        d(s);
+                    }
+                    catch (Exception ex)
+                    {
+                        fail(ex);
+                    }
+                }, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                ui.Send(d, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+        }
+
+        /// <summary>
+        /// The standard error output, where the scanner stand-in writes what a label's handler threw.
+        /// </summary>
+        private sealed class ErrorOutput : TextWriter
+        {
+            public override Encoding Encoding
+            {
+                get { return Encoding.UTF8; }
+            }
+
+            public override void WriteLine(string value)
+            {
+                fail(value);
             }
         }
 
