@@ -179,8 +179,9 @@ namespace DalvoRio.WizardSteps
         }
 
         /// <summary>
-        /// Loaded tours are added to the shared repository without clearing it first, so that
-        /// repository decides how repeated loads with P1 are handled.
+        /// Once the service has answered, its tours replace those cached in the shared repository,
+        /// so only the chosen type's and date's tours are listed; after a service error the cached
+        /// tours are shown.
         /// </summary>
         private void loadTouren()
         {
@@ -189,6 +190,7 @@ namespace DalvoRio.WizardSteps
             try
             {
                 var list = WizardMmgt.Instance.RuestService.GetRuestTourenByKommmissionstyp(WizardState.KommTyp.Oid, WizardState.Ruester.Oid, WizardState.Lieferdatum, true);
+                TourRepo.Instance.Clear();
                 foreach (TourInfo info in list)
                 {
                     // Entries without an Oid are skipped.

@@ -171,9 +171,26 @@ namespace DalvoRio.Tests
         }
 
         [Fact]
-        public void J06_Tours_NoneForTypeAndDateShowsPlaceholder()
+        public void J06_Tours_OnlyThoseOfChosenTypeAndDateElsePlaceholder()
         {
-            p.OpenTours("130");
+            p.OpenTours("120");
+            p.Key(Keys.Escape);
+            p.WaitForStep<WsLieferdatum>();
+            p.Choose("lsDaten", p.Rows("lsDaten")[1]);
+            p.Key(Keys.Enter);
+            p.WaitForStep<WsTouren>();
+            Assert.Equal(new[] { "S1|05:45|1", "N1|10:00|1" }, p.Rows("lsvTouren"));
+
+            p.Key(Keys.Escape);
+            p.WaitForStep<WsLieferdatum>();
+            p.Key(Keys.Escape);
+            p.WaitForStep<WsKommissionstyp>();
+            p.Choose("lsTypen", "130");
+            p.Key(Keys.Enter);
+            p.WaitForStep<WsLieferdatum>();
+            p.Choose("lsDaten", p.Rows("lsDaten")[0]);
+            p.Key(Keys.Enter);
+            p.WaitForStep<WsTouren>();
             Assert.Equal(new[] { "|Keine Touren vorhanden" }, p.Rows("lsvTouren"));
             p.Key(Keys.Enter);
             Assert.Equal("WsTouren", p.Step);
