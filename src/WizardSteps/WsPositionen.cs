@@ -121,9 +121,8 @@ namespace DalvoRio.WizardSteps
         private void loadPositionen()
         {
             lsvPositionen.Items.Clear();
-            // Cached positions of this order are dropped first so the reload replaces them instead
-            // of adding duplicates; after a service error the list is left empty.
-            AuftragPosRepo.Instance.RemoveAuftrag(WizardState.Auftrag.AuftragOid);
+            // AddPosition replaces an open cached position by the service's, keeping its picked
+            // quantity, and adds no duplicates; after a service error the cached positions are shown.
             try
             {
                 var list = WizardMmgt.Instance.RuestService.GetAuftragPosInfosByTyp(WizardState.KommTyp.Oid,

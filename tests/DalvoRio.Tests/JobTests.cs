@@ -269,10 +269,24 @@ namespace DalvoRio.Tests
             ProgramFixture.WaitFor(() => p.Shows("txtMenge"));
             Assert.Equal(6m, p.Ui(() => ((NumericUpDown)p.Find("txtMenge")).Value));
 
+            // 4 of 6 leave the line open, and the 2 still open are offered the next time.
+            p.Ui(() => ((NumericUpDown)p.Find("txtMenge")).Value = 4);
+            p.Key(Keys.Enter);
+            p.WaitForStep<WsPositionen>();
+            Assert.False(p.Ruest().GetAuftragPosInfo("A-1001||1").IsGeruestet);
+            p.Choose("lsvPositionen", "1");
+            p.Key(Keys.Enter);
+            p.WaitForStep<WsPositionPick>();
+            p.Scan("4001234000017");
+            ProgramFixture.WaitFor(() => p.Shows("txtMenge"));
+            Assert.Equal(2m, p.Ui(() => ((NumericUpDown)p.Find("txtMenge")).Value));
+
             p.Key(Keys.Enter);
             p.WaitForStep<WsPositionen>();
             Assert.True(p.Ruest().GetAuftragPosInfo("A-1001||1").IsGeruestet);
             Assert.DoesNotContain("1|Milch 1l|", p.Rows("lsvPositionen"));
+            p.Key(Keys.F2);
+            ProgramFixture.WaitFor(() => p.Rows("lsvPositionen").Contains("1|Milch 1l|X"));
         }
 
         [Fact]
