@@ -195,7 +195,6 @@ namespace DalvoRio.WizardSteps
               this.lblLagerplatz.Text = string.Empty;
               this.lblGebinde.Text = string.Empty;
               this.lblGebinde2.Text = string.Empty;
-              this.lblArtikelText.Text = "Barcode scannen...";
               this.lblAnzGeb.Text = string.Empty;
               // The spinner is hidden, but currInventar keeps the last recognized position.
               this.txtAnzGeb.Visible = false;

@@ -483,7 +483,7 @@ namespace DalvoRio.Tests
             ProgramFixture.WaitFor(() => p.Shows("txtAnzGeb"));
             p.Scan("0000000000000");
             ProgramFixture.WaitFor(() => !p.Shows("txtAnzGeb"));
-            Assert.Equal("Barcode scannen...", p.TextOf("lblArtikelText"));
+            Assert.Equal("Barcode unbekannt", p.TextOf("lblArtikelText"));
         }
 
         [Fact]
