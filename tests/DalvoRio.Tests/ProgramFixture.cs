@@ -397,7 +397,8 @@ namespace DalvoRio.Tests
         }
 
         /// <summary>
-        /// The standard error output, where the scanner stand-in writes what a label's handler threw.
+        /// The standard error output, where the scanner stand-in writes what a label's handler threw;
+        /// Mono's own notes there are plain text.
         /// </summary>
         private sealed class ErrorOutput : TextWriter
         {
@@ -406,9 +407,12 @@ namespace DalvoRio.Tests
                 get { return Encoding.UTF8; }
             }
 
-            public override void WriteLine(string value)
+            public override void WriteLine(object value)
             {
-                fail(value);
+                if (value is Exception)
+                {
+                    fail(value);
+                }
             }
         }
 
