@@ -71,17 +71,12 @@ namespace DalvoRio.Tests
             ProgramFixture.WaitFor(() => p.Shows("lblFehler"));
             Assert.Equal("Ungültige Nr", p.TextOf("lblFehler"));
 
-            p.Ui(() => WizardMmgt.Instance.RuestService.Url = "http://localhost:1/RuestService");
-            try
+            p.WithoutRuestService(() =>
             {
                 p.Type("txtBenutzer", "1");
                 p.Key(Keys.Enter, "txtBenutzer");
                 Assert.StartsWith("Fehler bei Verbinden zum Server", p.CloseMessageBox());
-            }
-            finally
-            {
-                p.Ui(() => WizardMmgt.Instance.RuestService.Url = p.RuestUrl);
-            }
+            });
             Assert.Equal("WsLogin", p.Step);
         }
 
@@ -123,8 +118,7 @@ namespace DalvoRio.Tests
         {
             p.Login(1);
             p.Ui(() => Repo.KommissionstypRepo.Instance.Clear());
-            p.Ui(() => WizardMmgt.Instance.RuestService.Url = "http://localhost:1/RuestService");
-            try
+            p.WithoutRuestService(() =>
             {
                 p.StartProcess("Kommissionieren");
                 p.WaitForStep<WsKommissionstyp>();
@@ -132,11 +126,7 @@ namespace DalvoRio.Tests
                 Assert.Null(p.Current("lsTypen"));
                 p.Key(Keys.Escape);
                 p.WaitForStep<WsMenu>();
-            }
-            finally
-            {
-                p.Ui(() => WizardMmgt.Instance.RuestService.Url = p.RuestUrl);
-            }
+            });
         }
 
         [Fact]
@@ -461,16 +451,11 @@ namespace DalvoRio.Tests
             Assert.Equal("Gespeichert", p.TextOf("lblSaved"));
             Assert.Equal(2, p.Ruest().GetInventarInfo("4001234000024", "").AnzGebindeKorrektur);
 
-            p.Ui(() => WizardMmgt.Instance.RuestService.Url = "http://localhost:1/RuestService");
-            try
+            p.WithoutRuestService(() =>
             {
                 p.Key(Keys.Enter);
                 ProgramFixture.WaitFor(() => p.TextOf("lblSaved") == "Fehler");
-            }
-            finally
-            {
-                p.Ui(() => WizardMmgt.Instance.RuestService.Url = p.RuestUrl);
-            }
+            });
         }
 
         [Fact]

@@ -308,6 +308,23 @@ namespace DalvoRio.Tests
             return new RuestService.RuestService { Url = RuestUrl };
         }
 
+        /// <summary>
+        /// Runs the action with the program's RuestService pointed at a closed port, as when the
+        /// server cannot be reached.
+        /// </summary>
+        public void WithoutRuestService(Action action)
+        {
+            Ui(() => WizardMmgt.Instance.RuestService.Url = "http://localhost:1/RuestService");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Ui(() => WizardMmgt.Instance.RuestService.Url = RuestUrl);
+            }
+        }
+
         public WaagenService.WaagenService Waagen()
         {
             return new WaagenService.WaagenService { Url = WaagenUrl };
