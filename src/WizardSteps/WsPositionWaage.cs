@@ -39,7 +39,10 @@ namespace DalvoRio.WizardSteps
         public override void Init()
         {
             if (WizardState.Position == null)
+            {
                 WizardMmgt.Instance.Previous();
+                return;
+            }
 
             base.Init();
 
@@ -52,8 +55,9 @@ namespace DalvoRio.WizardSteps
             timer.Tick += new EventHandler(timer_Tick);
 
             // Scales are fetched from the service only once per repository lifetime; on failure
-            // the error text becomes a list item, which ActionEnter ignores because it is not a
-            // Waage.
+            // the error text becomes a list item after those shown, which ActionEnter ignores
+            // because it is not a Waage.
+            string fehler = null;
             if (!WaageRepo.Instance.Loaded)
             {
                 try
@@ -65,11 +69,13 @@ namespace DalvoRio.WizardSteps
                 }
                 catch (Exception ex)
                 {
-                    lsWaagen.Items.Add(ex.Message);
+                    fehler = ex.Message;
                 }
             }
 
             showWaagen();
+            if (fehler != null)
+                lsWaagen.Items.Add(fehler);
             lsWaagen.Focus();
 
             // Preselects the scale last used (stored in ActionEnter); if it is not in the list,
@@ -193,12 +199,16 @@ namespace DalvoRio.WizardSteps
                     timer.Interval = 30000;
                     timer.Enabled = true;
 
-                    // Handlers are attached on each successful reservation and removed only in
-                    // EndInit, so choosing scales repeatedly in one step attaches them more than
-                    // once.
+                    // A worker still reading the scale chosen before ends on its own, its handlers
+                    // removed so its result is ignored; each session is read by a worker of its
+                    // own, which gets the handlers once and the session key it reads.
+                    bgWorker.DoWork -= new DoWorkEventHandler(bgWorker_DoWork);
+                    bgWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(bgWorker_RunWorkerCompleted);
+                    bgWorker = new BackgroundWorker();
+                    bgWorker.WorkerSupportsCancellation = true;
                     bgWorker.DoWork += new DoWorkEventHandler(bgWorker_DoWork);
                     bgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgWorker_RunWorkerCompleted);
-                    bgWorker.RunWorkerAsync();
+                    bgWorker.RunWorkerAsync(sessionKey);
                 }
                 else if (result.Fehlercode == ErrorCodes.WAAGE_INUSE)
                 {
@@ -219,6 +229,11 @@ namespace DalvoRio.WizardSteps
         /// </summary>
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Fehler bei Verbinden zum Server\nFehler: \n" + e.Error.Message);
+                return;
+            }
             ReturnGewichtLesen gewicht = (ReturnGewichtLesen)e.Result;
             if (gewicht != null)
             {
@@ -241,9 +256,9 @@ namespace DalvoRio.WizardSteps
         }
 
         /// <summary>
-        /// Runs off the UI thread. It polls the moving weight until a nonzero net weight appears or
-        /// cancellation is requested, then asks for a standstill reading. The standstill reading is
-        /// also requested after a cancel.
+        /// Runs off the UI thread on the session key it was started with. It polls the moving weight
+        /// until a nonzero net weight appears or cancellation is requested, then asks for a
+        /// standstill reading. The standstill reading is also requested after a cancel.
         /// </summary>
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -252,14 +267,15 @@ namespace DalvoRio.WizardSteps
                 ErrorCodes fehler;
                 bool fehlerSpecified;
                 ReturnGewichtLesen gewicht = null;
+                string key = (string)e.Argument;
 
                 do
                 {
-                    gewicht = WizardMmgt.Instance.WaagenService.GewichtLesenBewegung(sessionKey);
-                } while (gewicht.Nettogewicht == 0 && !bgWorker.CancellationPending);
+                    gewicht = WizardMmgt.Instance.WaagenService.GewichtLesenBewegung(key);
+                } while (gewicht.Nettogewicht == 0 && !((BackgroundWorker)sender).CancellationPending);
 
-                WizardMmgt.Instance.WaagenService.BildschirmReset(sessionKey, out fehler, out fehlerSpecified);
-                e.Result = WizardMmgt.Instance.WaagenService.GewichtLesenStillstand(sessionKey);
+                WizardMmgt.Instance.WaagenService.BildschirmReset(key, out fehler, out fehlerSpecified);
+                e.Result = WizardMmgt.Instance.WaagenService.GewichtLesenStillstand(key);
             }
             catch (System.Threading.ThreadAbortException)
             {

@@ -364,9 +364,17 @@ namespace DalvoRio.Tests
                 Assert.Equal("Gewicht nicht in Waagebereich!", p.CloseMessageBox());
                 Assert.Equal("WsPositionWaage", p.Step);
                 Assert.False(p.Ruest().GetAuftragPosInfo("A-1002||1").IsGeruestet);
+
+                // The scale service fails while the weight is read.
+                p.Weigh(2, "0");
+                p.Key(Keys.Enter);
+                p.Ui(() => WizardMmgt.Instance.WaagenService.Url = "http://localhost:1/WaagenService/");
+                Assert.StartsWith("Fehler bei Verbinden zum Server", p.CloseMessageBox());
+                Assert.Equal("WsPositionWaage", p.Step);
             }
             finally
             {
+                p.Ui(() => WizardMmgt.Instance.WaagenService.Url = p.WaagenUrl);
                 ErrorCodes fehler;
                 bool specified;
                 p.Waagen().FreeWaage(other.SessionKey, out fehler, out specified);
@@ -381,6 +389,10 @@ namespace DalvoRio.Tests
             p.Key(Keys.F1);
             p.WaitForStep<WsPositionWaage>();
             Assert.Equal("2 - Waage Halle 2", p.Current("lsWaagen"));
+            // Scale 1 is still read when scale 2 is chosen: only scale 2 is weighed, and once.
+            p.Choose("lsWaagen", "1");
+            p.Key(Keys.Enter);
+            ProgramFixture.WaitFor(() => p.TextOf("lblWaageSelected") == "Waage Halle 1");
             p.Choose("lsWaagen", "2");
             p.Key(Keys.Enter);
             ProgramFixture.WaitFor(() => p.TextOf("lblWaageSelected") == "Waage Halle 2");
@@ -390,6 +402,9 @@ namespace DalvoRio.Tests
             p.WaitForStep<WsMengenerfassung>();
             Assert.Equal("Gewicht gespeichert", p.TextOf("lblLastMsg"));
             Assert.Equal(0.85m, p.Ruest().GetAuftragPosInfo("A-1002||1").GewichtKg);
+            Assert.Single(p.ServiceLog.Split('\n'), l => l.StartsWith("Position A-1002||1 gespeichert"));
+            Assert.Equal(1, p.Ui(() => Application.OpenForms.Count));
+            Assert.Equal(ErrorCodes.OK, p.Waagen().UseWaageMitarbeiter("R-2", "MANDANT-1", "W-1").Fehlercode);
             Assert.Equal(ErrorCodes.OK, p.Waagen().UseWaageMitarbeiter("R-2", "MANDANT-1", "W-2").Fehlercode);
         }
 
