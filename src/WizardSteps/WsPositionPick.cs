@@ -346,8 +346,7 @@ namespace DalvoRio.WizardSteps
                                 // Alles erledigt, ab ins Lager damit
                                 WizardState.Position.Erledigt = true;
                                 WizardState.Position.GewichtKg = this.barcodeScanGewicht;
-                                AuftragPosRepo.Instance.SavePosition(WizardState.Position, true);
-                                WizardState.LastStepMessage = "Gewicht gespeichert";
+                                WizardState.LastStepMessage = AuftragPosRepo.Instance.SavePosition(WizardState.Position, true) ? "Gewicht gespeichert" : "Gewicht nicht gespeichert";
 
                                 WizardMmgt.Instance.LoadStep<WsMengenerfassung>();
                             }
@@ -406,8 +405,7 @@ namespace DalvoRio.WizardSteps
                                             // Alles erledigt, ab ins Lager damit
                                             WizardState.Position.Erledigt = true;
                                             WizardState.Position.GewichtKg = this.barcodeScanGewicht;
-                                            AuftragPosRepo.Instance.SavePosition(WizardState.Position, true);
-                                            WizardState.LastStepMessage = "Gewicht gespeichert";
+                                            WizardState.LastStepMessage = AuftragPosRepo.Instance.SavePosition(WizardState.Position, true) ? "Gewicht gespeichert" : "Gewicht nicht gespeichert";
 
                                             WizardMmgt.Instance.LoadStep<WsMengenerfassung>();
                                         }

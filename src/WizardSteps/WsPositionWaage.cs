@@ -244,8 +244,7 @@ namespace DalvoRio.WizardSteps
                 if (WizardState.Position.CheckWaagebereich(netto))
                 {
                     WizardState.Position.GewichtKg = gewicht.Bruttogewicht;
-                    AuftragPosRepo.Instance.SavePosition(WizardState.Position, true);
-                    WizardState.LastStepMessage = "Gewicht gespeichert";
+                    WizardState.LastStepMessage = AuftragPosRepo.Instance.SavePosition(WizardState.Position, true) ? "Gewicht gespeichert" : "Gewicht nicht gespeichert";
                     WizardMmgt.Instance.LoadStep<WsMengenerfassung>();
                     // Leaving the step here skips the range message below.
                     return;

@@ -310,6 +310,15 @@ namespace DalvoRio.Tests
         public void J10_WeightLabels_SummedInRangeSaveWeightAndEscapeGoesToMenu()
         {
             p.OpenPosition("N1", "Gasthaus Adler", "3");
+            p.WithoutRuestService(() =>
+            {
+                p.Scan("2912345012008");
+                p.Scan("2912345009005");
+                p.WaitForStep<WsMengenerfassung>();
+                Assert.Equal("Gewicht nicht gespeichert", p.TextOf("lblLastMsg"));
+            });
+
+            p.OpenPosition("N1", "Gasthaus Adler", "3");
             p.Scan("2912345012008");
             p.Scan("2912345009005");
             p.WaitForStep<WsMengenerfassung>();
