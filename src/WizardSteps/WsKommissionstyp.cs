@@ -86,6 +86,8 @@ namespace DalvoRio.WizardSteps
         {
             lsTypen.Items.Clear();
 
+            // On failure the error text becomes a list item after those shown.
+            string fehler = null;
             if (!KommissionstypRepo.Instance.Loaded)
             {
                 try
@@ -97,11 +99,13 @@ namespace DalvoRio.WizardSteps
                 }
                 catch (Exception ex)
                 {
-                    lsTypen.Items.Add(ex.Message);
+                    fehler = ex.Message;
                 }
             }
 
             showTypen();
+            if (fehler != null)
+                lsTypen.Items.Add(fehler);
             lsTypen.Focus();
 
             // If no type has DEFAULT_NR, FirstOrDefault gives null and nothing is selected.

@@ -120,9 +120,10 @@ namespace DalvoRio.Tests
             p.Ui(() => Repo.KommissionstypRepo.Instance.Clear());
             p.WithoutRuestService(() =>
             {
+                string fehler = Assert.ThrowsAny<Exception>(() => WizardMmgt.Instance.RuestService.GetKommissionstypen()).Message;
                 p.StartProcess("Kommissionieren");
                 p.WaitForStep<WsKommissionstyp>();
-                Assert.Equal(new[] { "Keine Typen vorhanden" }, p.Rows("lsTypen"));
+                Assert.Equal(new[] { "Keine Typen vorhanden", fehler }, p.Rows("lsTypen"));
                 Assert.Null(p.Current("lsTypen"));
                 p.Key(Keys.Escape);
                 p.WaitForStep<WsMenu>();
