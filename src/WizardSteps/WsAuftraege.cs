@@ -134,13 +134,22 @@ namespace DalvoRio.WizardSteps
 			{
 				bool alreadyLocked;
 				bool readOnly;
-				WizardMmgt.Instance.RuestService.SetAuftragInEdit(
-					WizardState.KommTyp.Oid,
-					auftragOid, 
-					WizardState.Ruester.Oid,
-					false, 
-					true,
-					out alreadyLocked, out readOnly);
+				try
+				{
+					WizardMmgt.Instance.RuestService.SetAuftragInEdit(
+						WizardState.KommTyp.Oid,
+						auftragOid, 
+						WizardState.Ruester.Oid,
+						false, 
+						true,
+						out alreadyLocked, out readOnly);
+				}
+				catch (Exception)
+				{
+					// Without the server the lock stays listed for the next visit; loadAuftraege
+					// shows the error.
+					continue;
+				}
 				// Only orders reported as already locked are removed from the locked list; the
 				// others stay listed.
 				if (alreadyLocked)

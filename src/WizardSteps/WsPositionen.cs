@@ -67,13 +67,20 @@ namespace DalvoRio.WizardSteps
             loadPositionen();
             lsvPositionen.Focus();
 
-            // The lock is requested only once per order; when it is refused the list is replaced
-            // by a single "Auftrag gesperrt" row with no tag, so Enter cannot open a position.
+            // The lock is requested only once per order; when it is refused, or the server cannot
+            // be reached, the list is replaced by a single "Auftrag gesperrt" row with no tag, so
+            // Enter cannot open a position.
             if (!WizardState.LockedAuftragOids.Contains(WizardState.Auftrag.AuftragOid))
             {
-                bool locked, edited;
-                WizardMmgt.Instance.RuestService.SetAuftragInEdit(WizardState.KommTyp.Oid, WizardState.Auftrag.AuftragOid,
-                    WizardState.Ruester.Oid, true, true, out locked, out edited);
+                bool locked = false, edited;
+                try
+                {
+                    WizardMmgt.Instance.RuestService.SetAuftragInEdit(WizardState.KommTyp.Oid, WizardState.Auftrag.AuftragOid,
+                        WizardState.Ruester.Oid, true, true, out locked, out edited);
+                }
+                catch (Exception)
+                {
+                }
                 if (locked)
                 {
                     WizardState.LockedAuftragOids.Add(WizardState.Auftrag.AuftragOid);
@@ -97,16 +104,18 @@ namespace DalvoRio.WizardSteps
 
         /// <summary>
         /// P1 reloads from the server and shows only open positions; P2 shows the cached list
-        /// including finished ones.
+        /// including finished ones. Both keep "Auftrag gesperrt" while this device holds no lock.
         /// </summary>
         public override void ActionP1()
         {
-            loadPositionen();
+            if (WizardState.LockedAuftragOids.Contains(WizardState.Auftrag.AuftragOid))
+                loadPositionen();
         }
 
         public override void ActionP2()
         {
-            showPositionen(true);
+            if (WizardState.LockedAuftragOids.Contains(WizardState.Auftrag.AuftragOid))
+                showPositionen(true);
         }
 
         public override void ActionEnter()

@@ -225,6 +225,20 @@ namespace DalvoRio.Tests
             Assert.Equal(new[] { "|Keine Positionen vorhanden" }, p.Rows("lsvPositionen"));
             p.Key(Keys.F2);
             ProgramFixture.WaitFor(() => p.Rows("lsvPositionen").SequenceEqual(new[] { "1|Milch 1l|X" }));
+
+            // Without the server the lock is neither released nor granted.
+            p.WithoutRuestService(() =>
+            {
+                p.Key(Keys.Escape);
+                p.CloseMessageBox();
+                p.WaitForStep<WsAuftraege>();
+                Assert.Contains("A-1003", WizardState.LockedAuftragOids);
+                p.Choose("lsvAuftraege", "Gasthaus Adler");
+                p.Key(Keys.Enter);
+                p.CloseMessageBox();
+                p.WaitForStep<WsPositionen>();
+                ProgramFixture.WaitFor(() => p.Rows("lsvPositionen").SequenceEqual(new[] { "|Auftrag gesperrt|" }));
+            });
         }
 
         [Fact]
@@ -235,6 +249,10 @@ namespace DalvoRio.Tests
             try
             {
                 p.OpenOrder("S1", "Hotel Sonne");
+                Assert.Equal(new[] { "|Auftrag gesperrt|" }, p.Rows("lsvPositionen"));
+                p.Key(Keys.F1);
+                Assert.Equal(new[] { "|Auftrag gesperrt|" }, p.Rows("lsvPositionen"));
+                p.Key(Keys.F2);
                 Assert.Equal(new[] { "|Auftrag gesperrt|" }, p.Rows("lsvPositionen"));
                 p.Key(Keys.Enter);
                 Assert.Equal("WsPositionen", p.Step);
