@@ -21,7 +21,8 @@ namespace DalvoRio.WizardSteps
     {
     /// <summary>
     /// Null until the first barcode is recognized, and Enter does nothing while it is null. An
-    /// unknown barcode and a new Init leave it unchanged.
+    /// unknown barcode and a new Init leave it unchanged; a scan that fails while it is shown
+    /// clears it.
     /// </summary>
     private Inventar currInventar;
 
@@ -108,7 +109,7 @@ namespace DalvoRio.WizardSteps
 
     public override void ActionP1()
     {
-      base.ActionP2();
+      base.ActionP1();
     }
 
     public override void ActionP2()
@@ -203,6 +204,10 @@ namespace DalvoRio.WizardSteps
           }
           catch (Exception)
           {
+            // The labels may already show the scanned article, so the last position is not kept
+            // for Enter.
+            this.currInventar = null;
+            this.txtAnzGeb.Visible = false;
           }
           finally
           {

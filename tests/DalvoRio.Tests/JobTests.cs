@@ -512,6 +512,21 @@ namespace DalvoRio.Tests
             p.Scan("0000000000000");
             ProgramFixture.WaitFor(() => !p.Shows("txtAnzGeb"));
             Assert.Equal("Barcode unbekannt", p.TextOf("lblArtikelText"));
+
+            // A stored correction beyond the spinner's range: Enter saves nothing, least of all
+            // to the position shown before.
+            p.Scan("4001234000017");
+            ProgramFixture.WaitFor(() => p.Shows("txtAnzGeb"));
+            p.Ui(() => ((NumericUpDown)p.Find("txtAnzGeb")).Value = 7);
+            RuestService.InventarInfo mehl = p.Ruest().GetInventarInfo("4001234000024", "");
+            mehl.AnzGebindeKorrektur = 1500;
+            bool saved, specified;
+            p.Ruest().SaveInventarInfo(mehl, "R-1", out saved, out specified);
+            p.Scan("4001234000024");
+            ProgramFixture.WaitFor(() => p.TextOf("lblArtikelText") == "Mehl 1kg");
+            p.Key(Keys.Enter);
+            Assert.False(p.Shows("lblSaved"));
+            Assert.Equal(0, p.Ruest().GetInventarInfo("4001234000017", "").AnzGebindeKorrektur);
         }
 
         [Fact]
