@@ -190,7 +190,7 @@ namespace DalvoRio.WizardSteps
 					WizardState.Ruester.Oid,
 					WizardState.Lieferdatum,
 					true, 
-					WizardState.Tour.Oid);
+					WizardState.Tour != null ? WizardState.Tour.Oid : string.Empty);
 				foreach (AuftragInfo info in auftragsInfos)
 				{
 					AuftragRepo.Instance.AddAuftrag(new Auftrag(info));

@@ -147,8 +147,7 @@ namespace DalvoRio.WizardSteps
             }
             else
             {
-                // Fallback title when no type is set; loadTouren still reads KommTyp.Oid and then
-                // fails into its catch.
+                // Fallback title when no type is set; loadTouren then asks for an empty type.
                 lblRuester.Text = (WizardState.Ruester.Nummer + " - " + WizardState.Ruester.Name)
                     .PadRight(23).Substring(0, 23);
             }
@@ -189,7 +188,7 @@ namespace DalvoRio.WizardSteps
             lsvTouren.Items.Clear();
             try
             {
-                var list = WizardMmgt.Instance.RuestService.GetRuestTourenByKommmissionstyp(WizardState.KommTyp.Oid, WizardState.Ruester.Oid, WizardState.Lieferdatum, true);
+                var list = WizardMmgt.Instance.RuestService.GetRuestTourenByKommmissionstyp(WizardState.KommTyp != null ? WizardState.KommTyp.Oid : string.Empty, WizardState.Ruester.Oid, WizardState.Lieferdatum, true);
                 TourRepo.Instance.Clear();
                 foreach (TourInfo info in list)
                 {
