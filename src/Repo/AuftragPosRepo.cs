@@ -60,16 +60,16 @@ namespace DalvoRio.Repo
 
         #region public AuftragPos GetNext(AuftragPos pos, bool notErledigt)
         /// <summary>
-        /// Returns null if pos is not cached or no later position matches; notErledigt restricts
-        /// the result to open positions.
+        /// The position of the same order with the next higher PositionNr; null if pos is not
+        /// cached or no later position matches. notErledigt restricts the result to open positions.
         /// </summary>
         public AuftragPos GetNext(AuftragPos pos, bool notErledigt)
         {
             AuftragPos tmpPos = null;
             if (repo.ContainsKey(pos.PosOid))
             {
-                if (repo.Count((kp) => kp.Value.PositionNr > pos.PositionNr && (!notErledigt || !kp.Value.Erledigt)) > 0)
-                    tmpPos = repo.First((kp) => (kp.Value.PositionNr > pos.PositionNr) && (!notErledigt || !kp.Value.Erledigt)).Value;
+                if (repo.Count((kp) => kp.Value.AuftragOid == pos.AuftragOid && kp.Value.PositionNr > pos.PositionNr && (!notErledigt || !kp.Value.Erledigt)) > 0)
+                    tmpPos = repo.OrderBy((kp) => kp.Value.PositionNr).First((kp) => kp.Value.AuftragOid == pos.AuftragOid && (kp.Value.PositionNr > pos.PositionNr) && (!notErledigt || !kp.Value.Erledigt)).Value;
             }
             return tmpPos;
         }
