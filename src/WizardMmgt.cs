@@ -180,6 +180,8 @@ namespace DalvoRio
                 currStepIndex--;
                 if (currStep != null && steps[currStepIndex].StepNr < (currStep.StepNr - 3))
                 {
+                    // EndInit has run on the old step already.
+                    currStep = null;
                     LoadStep<WsMenu>();
                     return;
                 }

@@ -200,7 +200,7 @@ namespace DalvoRio.WizardSteps
 		}
 		public override void ActionP1()
 		{
-			base.ActionP2();
+			base.ActionP1();
 		}
 		public override void ActionP2()
 		{
@@ -281,8 +281,8 @@ namespace DalvoRio.WizardSteps
 			switch(readerData.Result)
 			{
 				case Symbol.Results.SUCCESS:
-						// Errors while handling a scan are swallowed so the finally block can
-						// always rearm the reader for the next scan.
+						// Errors while handling a scan are shown as a connection error, and the
+						// finally block always rearms the reader for the next scan.
 						try
 						{
 							string barcode = readerData.Text;
@@ -296,7 +296,7 @@ namespace DalvoRio.WizardSteps
 								handleAuftragPosBarcode(barcode);
 							}
 						}
-						catch (Exception) { }
+						catch (Exception) { lblLastMsg.Text = "Fehler Verbindung!"; }
 						finally
 						{
 							// Restart read
