@@ -39,16 +39,16 @@ namespace DalvoRio.Repo
 
         // Common Repo functions
 
-        public void AddWaage(Waage typ)
+        public void AddWaage(Waage waage)
         {
             // A scale with an Oid already present overwrites the stored entry instead of throwing.
-            if (repo.ContainsKey(typ.Oid))
+            if (repo.ContainsKey(waage.Oid))
             {
-                repo[typ.Oid] = typ;
+                repo[waage.Oid] = waage;
             }
             else
             {
-                repo.Add(typ.Oid, typ);
+                repo.Add(waage.Oid, waage);
             }
         }
 

@@ -51,7 +51,7 @@ namespace DalvoRio.WizardSteps
 
       // Enter in the text box runs the same Login as the button. The number can therefore be
       // confirmed without tapping the screen.
-      this.txtBenutzer.KeyDown +=new KeyEventHandler(txtRuester_KeyDown);
+      this.txtBenutzer.KeyDown +=new KeyEventHandler(txtBenutzer_KeyDown);
       this.btnLogin.Click +=new EventHandler(btnLogin_Click);
     }
 
@@ -122,13 +122,13 @@ namespace DalvoRio.WizardSteps
     }
     #endregion
 
-    #region private void txtRuester_KeyDown(object sender, KeyEventArgs e)
+    #region private void txtBenutzer_KeyDown(object sender, KeyEventArgs e)
     /// <summary>
     /// KeyPressed Evt
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void txtRuester_KeyDown(object sender, KeyEventArgs e)
+    private void txtBenutzer_KeyDown(object sender, KeyEventArgs e)
     {
       if (e.KeyCode == Keys.Enter)
       {

@@ -309,7 +309,7 @@ namespace DalvoRio.WizardSteps
             {
                 case Results.SUCCESS:
                     bool okrd = true;
-                    bool wm = false;
+                    bool weitereScans = false;
                     try
                     {
                         this.lblFehler.Visible = false;
@@ -337,11 +337,11 @@ namespace DalvoRio.WizardSteps
                             // allowed range and at least MengeOffen labels were scanned. Example:
                             // MengeOffen 3 and two labels of 0.225 kg stay red even when 0.450 kg
                             // is inside the range.
-                            wm = !WizardState.Position.CheckWaagebereich(this.barcodeScanGewicht);
-                            wm = wm | (this.barcodeScanAnz < WizardState.Position.MengeOffen);
-                            this.lblGewicht.ForeColor = wm ? System.Drawing.Color.Red : System.Drawing.Color.Green;
+                            weitereScans = !WizardState.Position.CheckWaagebereich(this.barcodeScanGewicht);
+                            weitereScans = weitereScans | (this.barcodeScanAnz < WizardState.Position.MengeOffen);
+                            this.lblGewicht.ForeColor = weitereScans ? System.Drawing.Color.Red : System.Drawing.Color.Green;
 
-                            if (!wm)
+                            if (!weitereScans)
                             {
                                 // Alles erledigt, ab ins Lager damit
                                 WizardState.Position.Erledigt = true;
@@ -396,11 +396,11 @@ namespace DalvoRio.WizardSteps
                                         this.barcodeScanAnz += 1;
                                         this.lblGewicht.Text = this.barcodeScanGewicht.ToString("0.000") + " kg";
                                         this.lblMenge.Text = this.barcodeScanAnz.ToString() + "/" + WizardState.Position.MengeOffen.ToString();
-                                        wm = !WizardState.Position.CheckWaagebereich(this.barcodeScanGewicht);
-                                        wm = wm | (this.barcodeScanAnz < WizardState.Position.MengeOffen);
-                                        this.lblGewicht.ForeColor = wm ? System.Drawing.Color.Red : System.Drawing.Color.Green;
+                                        weitereScans = !WizardState.Position.CheckWaagebereich(this.barcodeScanGewicht);
+                                        weitereScans = weitereScans | (this.barcodeScanAnz < WizardState.Position.MengeOffen);
+                                        this.lblGewicht.ForeColor = weitereScans ? System.Drawing.Color.Red : System.Drawing.Color.Green;
 
-                                        if (!wm)
+                                        if (!weitereScans)
                                         {
                                             // Alles erledigt, ab ins Lager damit
                                             WizardState.Position.Erledigt = true;
@@ -455,7 +455,7 @@ namespace DalvoRio.WizardSteps
 
                             WizardMmgt.Instance.ScanApi.StartRead(false);
                         }
-                        else if (wm)
+                        else if (weitereScans)
                         {
                             // weitere scans!
                             WizardMmgt.Instance.ScanApi.StartRead(false);

@@ -154,7 +154,7 @@ namespace DalvoRio.WizardSteps
         /// </summary>
         private void showPositionen(bool alleAnzeigen)
         {
-            int firstUnreleased = -1;
+            int firstNonErledigt = -1;
             lsvPositionen.Items.Clear();
             string oid = WizardState.Auftrag.AuftragOid;
             foreach (AuftragPos p in AuftragPosRepo.Instance.AuftragPosList
@@ -167,11 +167,11 @@ namespace DalvoRio.WizardSteps
                     item.ForeColor = Color.Green;
                     item.BackColor = Color.LightGray;
                 }
-                else if (firstUnreleased < 0)
+                else if (firstNonErledigt < 0)
                 {
                     // Remembers the first open row so it gets the focus; if all shown rows are
                     // finished, none is preselected.
-                    firstUnreleased = lsvPositionen.Items.Count;
+                    firstNonErledigt = lsvPositionen.Items.Count;
                 }
                 lsvPositionen.Items.Add(item);
             }
@@ -180,10 +180,10 @@ namespace DalvoRio.WizardSteps
             {
                 lsvPositionen.Items.Add(new ListViewItem(new String[] { "", "Keine Positionen vorhanden" }));
             }
-            else if (firstUnreleased >= 0)
+            else if (firstNonErledigt >= 0)
             {
-                lsvPositionen.Items[firstUnreleased].Selected = true;
-                lsvPositionen.Items[firstUnreleased].Focused = true;
+                lsvPositionen.Items[firstNonErledigt].Selected = true;
+                lsvPositionen.Items[firstNonErledigt].Focused = true;
             }
         }
 
