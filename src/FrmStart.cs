@@ -56,20 +56,20 @@ namespace DalvoRio
             // Without KeyPreview a focused child control would take the keys first, and the
             // navigation handler below would never run.
             this.KeyPreview = true;
-            this.KeyDown += new KeyEventHandler(this.WsMenu_KeyDown);
+            this.KeyDown += new KeyEventHandler(this.FrmStart_KeyDown);
 
             // Replaces the Text set in InitializeComponent, so this string is the caption actually
             // shown.
             this.Text = "DalvoRio V1.7";
         }
 
-        private void WsMenu_KeyDown(object sender, KeyEventArgs e)
+        private void FrmStart_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
                 WizardMmgt.Instance.Previous();
             }
-            else if ((e.KeyCode == Keys.F12) || (e.KeyCode == Keys.F1))  // 0x7B F12
+            else if ((e.KeyCode == Keys.F12) || (e.KeyCode == Keys.F1))
             {
                 // Each action accepts two keys, F12 or F1 for ActionP1 and F13 or F2 for ActionP2,
                 // so either key of a pair triggers the same step.

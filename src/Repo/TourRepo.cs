@@ -12,7 +12,7 @@ namespace DalvoRio.Repo
 
 	public class TourRepo
 	{
-		// repository mit toplevel tourenposition fdr schnellen zugriff 
+		// repository mit toplevel tourenposition für schnellen zugriff 
 		Dictionary<string, Tour> repo;
 		private static TourRepo instance = null;
 
